@@ -3,6 +3,9 @@ using System;
 [global::System.Serializable]
 public partial class fadeIn : global::UnityEngine.MonoBehaviour
 {
+    public global::ScreenOverlay other;
+    public float time = 0;
+
     public fadeIn()
     {
     }
