@@ -40,6 +40,7 @@ foreach (GameObject screen in resize.screens)
 int seat = int.Parse(args[2]);
 creator.movePlayer(seat);
 Console.WriteLine("seats: " + Array.FindAll(creator.seatArr, s => s != null).Length);
-// Index 0 of the Leg tag is the prefab.
-Console.WriteLine("leg 0: " + GameObject.FindGameObjectsWithTag("Leg")[1].transform.position);
+// legs[0] is the prefab.
+GameObject[] legs = GameObject.FindGameObjectsWithTag("Leg");
+Console.WriteLine("legs: " + (legs.Length - 1) + ", last: " + legs[legs.Length - 1].transform.position);
 Console.WriteLine("seat " + seat + ": " + creator.seatArr[seat].transform.position + ", player: " + player.transform.position);

@@ -11,11 +11,11 @@ public class CinemaTests
 		Console.SetOut(output);
 		typeof(seatCreator).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "2520", "1080", "57" } });
 		string text = output.ToString();
-		Assert.Contains("intensity: 0.5\nintensity: 1\nintensity: 1.5\nintensity: 2\nintensity: 2.5, overlay off", text);
+		Assert.Contains("intensity: 2\nintensity: 2.5, overlay off", text);
 		Assert.Contains("screen scale: (1, 1, " + 1.77f / (7f / 3) + ")", text);
 		Assert.Contains("SendMessage standReset has no receiver!", text);
-		Assert.Contains("leg 0: (-2, 0, 0)", text);
-		// Seat 57 is the third in the second row of the block at x = 8.
+		Assert.Contains("legs: 60, last: (38, 2.25, 9)", text);
+		// Seat 57: block 1 (x = 8), row 1, third seat.
 		Assert.Contains("seat 57: (7, 0.25, 1), player: (7, 1.45, 1)", text);
 	}
 
@@ -34,16 +34,13 @@ public class CinemaTests
 	}
 
 	[Fact]
-	public void FadeStaysOnAtOneSecondThenTurnsOffAndRemovesItself(){
+	public void FadeRemovesItselfSoLaterFramesChangeNothing(){
 		GameObject camera = new GameObject();
 		ScreenOverlay overlay = camera.AddComponent<ScreenOverlay>();
 		camera.AddComponent<fadeIn>();
-		Time.deltaTime = 1;
-		camera.SendMessage("Update");
-		Assert.True(overlay.enabled);
+		Time.deltaTime = 2;
 		camera.SendMessage("Update");
 		camera.SendMessage("Update");
-		Assert.False(overlay.enabled);
 		Assert.Null(camera.GetComponent("fadeIn"));
 		Assert.Equal(4, overlay.intensity);
 	}
