@@ -1,9 +1,8 @@
-using System;
+using UnityEngine;
 
-[global::System.Serializable]
-public partial class fadeIn : global::UnityEngine.MonoBehaviour
+public class fadeIn : MonoBehaviour
 {
-    public global::ScreenOverlay other;
+    public ScreenOverlay other;
     public float time = 0;
 
     public fadeIn()
@@ -16,8 +15,8 @@ public partial class fadeIn : global::UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        other = (global::ScreenOverlay)this.gameObject.GetComponent("ScreenOverlay");
-        time += global::UnityEngine.Time.deltaTime;
+        other = (ScreenOverlay)gameObject.GetComponent("ScreenOverlay");
+        time += Time.deltaTime;
         // Intensity is time * 2, so it climbs from 0 to about 2 over one second; at 0.5 seconds it
         // is 1.
         other.intensity = time * 2;
@@ -26,7 +25,7 @@ public partial class fadeIn : global::UnityEngine.MonoBehaviour
         if (!(time <= 1))
         {
             other.enabled = false;
-            global::UnityEngine.Object.Destroy(this);
+            Destroy(this);
         }
     }
 
