@@ -5,10 +5,6 @@ public class fadeIn : MonoBehaviour
     public ScreenOverlay other;
     public float time = 0;
 
-    public fadeIn()
-    {
-    }
-
     public virtual void Start()
     {
     }
@@ -27,9 +23,5 @@ public class fadeIn : MonoBehaviour
             other.enabled = false;
             Destroy(this);
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }
