@@ -18,7 +18,7 @@ public class fadeIn : MonoBehaviour
         other.intensity = time * 2;
         // Once past one second, disable the overlay and remove this component so the fade runs
         // only once.
-        if (!(time <= 1))
+        if (time > 1)
         {
             other.enabled = false;
             Destroy(this);
